@@ -3,7 +3,6 @@
 # stand-in, waits until it answers, runs the tests against it and stops it again.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-dotnet build src
 dotnet build example
 dotnet build stubs/InterfaceService
 mono stubs/InterfaceService/bin/Debug/net48/InterfaceService.exe &
